@@ -19,9 +19,8 @@ namespace PellaLix
         /// <param name="path">Path to log file</param>
         public Logger(string path)
         {
-            // A bare file name yields an empty folder, which CreateDirectory rejects.
             string folder = Path.GetDirectoryName(path);
-            if (Directory.Exists(folder) == false)
+            if (folder != "" && Directory.Exists(folder) == false)
             {
                 Directory.CreateDirectory(folder);
             }

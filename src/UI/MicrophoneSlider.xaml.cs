@@ -66,6 +66,10 @@ namespace PellaLix.UI
             }
 
             MicVolumeChanged += OnVolumeChanged;
+
+            var timer = new System.Timers.Timer(1000);
+            timer.Elapsed += UpdateVolume;
+            timer.Start();
         }
 
         private void UpdateVolume()
@@ -80,7 +84,7 @@ namespace PellaLix.UI
         /// </summary>
         private void UpdateVolume(object sender, System.Timers.ElapsedEventArgs e)
         {
-            UpdateVolume();
+            Dispatcher.Invoke(() => UpdateVolume());
         }
 
         private void OnVolumeChanged(object sender, EventArgs e)

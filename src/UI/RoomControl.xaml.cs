@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 
 namespace PellaLix.UI
@@ -7,7 +8,23 @@ namespace PellaLix.UI
 		public RoomControl()
 		{
 			this.InitializeComponent();
+
+			Guid controlIdentifier = Guid.NewGuid();
+			this.QuickAccessIcon.ControlIdentifier = controlIdentifier;
+			this.QuickAccessControl.ControlIdentifier = controlIdentifier;
+			this.QuickAccessIcon.ShowQuickAccessArea = this.ShowQuickAccessArea;
 		}
+
+        /// <summary>
+        /// Shows the quick access area whose identifier matches the icon's
+        /// </summary>
+        private void ShowQuickAccessArea(object sender, EventArgs e)
+        {
+            if (((QuavadexInterlUniteEventArgs)e).ControlIdentifier == this.QuickAccessControl.ControlIdentifier)
+            {
+                this.QuickAccessControl.Visibility = Visibility.Visible;
+            }
+        }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {

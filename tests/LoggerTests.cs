@@ -1,0 +1,75 @@
+namespace PellaLix.Tests
+{
+    using System;
+    using System.IO;
+    using System.Threading.Tasks;
+    using Xunit;
+
+
+    public class LoggerTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+
+
+        [Fact]
+        public async Task MakesTheFolderAndAppendsStampedLinesInOrder()
+        {
+            string path = Path.Combine(_folder, "logs", "microphone-slider.log");
+            Logger logger = new Logger(path);
+
+            await logger.WriteToLogAsync("first");
+            await logger.WriteToLogAsync("second");
+
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(2, lines.Length);
+            Assert.EndsWith(": first", lines[0]);
+            Assert.EndsWith(": second", lines[1]);
+        }
+
+
+
+        [Fact]
+        public async Task NewLoggerOnTheSamePathStartsAFreshFile()
+        {
+            string path = Path.Combine(_folder, "speaker-slider.log");
+            await new Logger(path).WriteToLogAsync("old");
+
+            await new Logger(path).WriteToLogAsync("new");
+
+            string[] lines = File.ReadAllLines(path);
+            Assert.Single(lines);
+            Assert.EndsWith(": new", lines[0]);
+        }
+
+
+
+        [Fact]
+        public async Task BareFileNameWritesInTheCurrentFolder()
+        {
+            Directory.CreateDirectory(_folder);
+            string current = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(_folder);
+            try
+            {
+                await new Logger("room.log").WriteToLogAsync("bare");
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
+            }
+
+            Assert.EndsWith(": bare", File.ReadAllText(Path.Combine(_folder, "room.log")).TrimEnd());
+        }
+
+
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_folder))
+            {
+                Directory.Delete(_folder, true);
+            }
+        }
+    }
+}
