@@ -50,7 +50,7 @@ namespace PellaLix
                 // Date and time use the current culture's short formats, so the layout differs by
                 // machine locale and has no seconds, so lines written within the same minute share
                 // one stamp.
-                await file.WriteLineAsync($"{System.DateTime.Now.ToShortDateString()} {System.DateTime.Now.ToShortTimeString()}: {message}");
+                await file.WriteLineAsync($"{System.DateTime.Now.ToShortDateString()} {System.DateTime.Now.ToShortTimeString()}: {message}").ConfigureAwait(false);
             }
         }
     }

@@ -2,6 +2,7 @@ namespace PellaLix.Tests
 {
     using System;
     using System.IO;
+    using System.Threading;
     using System.Threading.Tasks;
     using Xunit;
 
@@ -60,6 +61,38 @@ namespace PellaLix.Tests
             }
 
             Assert.EndsWith(": bare", File.ReadAllText(Path.Combine(_folder, "room.log")).TrimEnd());
+        }
+
+
+
+        [Fact]
+        public void LongMessageWrittenWhileTheCallingThreadWaitsCompletes()
+        {
+            string path = Path.Combine(_folder, "microphone-slider.log");
+            Logger logger = new Logger(path);
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new BlockedUiContext());
+            try
+            {
+                // As the sliders do on the UI thread.
+                Assert.True(logger.WriteToLogAsync(new string('x', 5000)).Wait(10000));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+
+
+        /// <summary>
+        /// A UI thread held in Wait: work posted to it does not run.
+        /// </summary>
+        private class BlockedUiContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+            }
         }
 
 
