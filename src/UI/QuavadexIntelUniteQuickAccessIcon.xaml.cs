@@ -18,7 +18,7 @@ namespace PellaLix.UI
         {
             // Throws NullReferenceException if no handler is attached; the args carry this icon's
             // ControlIdentifier for the receiver.
-            ShowQuickAccessArea(this, new QuavadexInterlUniteEventArgs { ControlIdentifier = ControlIdentifier });
+            ShowQuickAccessArea(this, new QuavadexIntelUniteEventArgs { ControlIdentifier = ControlIdentifier });
         }
     }
 }

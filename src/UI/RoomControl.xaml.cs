@@ -20,7 +20,7 @@ namespace PellaLix.UI
         /// </summary>
         private void ShowQuickAccessArea(object sender, EventArgs e)
         {
-            if (((QuavadexInterlUniteEventArgs)e).ControlIdentifier == this.QuickAccessControl.ControlIdentifier)
+            if (((QuavadexIntelUniteEventArgs)e).ControlIdentifier == this.QuickAccessControl.ControlIdentifier)
             {
                 this.QuickAccessControl.Visibility = Visibility.Visible;
             }

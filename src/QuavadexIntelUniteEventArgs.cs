@@ -7,7 +7,7 @@ namespace PellaLix
     /// <summary>
     /// Arguments to pass it to Quavadex Intel Unite hub event handler
     /// </summary>
-    internal class QuavadexInterlUniteEventArgs : EventArgs
+    internal class QuavadexIntelUniteEventArgs : EventArgs
     {
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace PellaLix
         /// <summary>
         /// Creates a new instance of Quavadex args
         /// </summary>
-        public QuavadexInterlUniteEventArgs()
+        public QuavadexIntelUniteEventArgs()
             : base()
         {
         }
