@@ -37,7 +37,7 @@ namespace PellaLix.UI
         {
             Logger.WriteToLogAsync($"{ex.Message}{Environment.NewLine}{ex.StackTrace}").Wait();
         }
-        public Logger Logger = new Logger(@"C:\\ProgramData\\Quavadex\\Quavadex Intel Unite\\microphone-slider.log");
+        public Logger Logger = new Logger(@"C:\ProgramData\Quavadex\Quavadex Intel Unite\microphone-slider.log");
 
         public MicrophoneSlider()
         {

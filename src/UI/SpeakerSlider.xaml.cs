@@ -17,7 +17,7 @@ namespace PellaLix.UI
         {
             Logger.WriteToLogAsync($"{ex.Message}{Environment.NewLine}{ex.StackTrace}").Wait();
         }
-        public Logger Logger = new Logger(@"C:\\ProgramData\\Quavadex\\Quavadex Intel Unite\\speaker-slider.log");
+        public Logger Logger = new Logger(@"C:\ProgramData\Quavadex\Quavadex Intel Unite\speaker-slider.log");
 
         public SpeakerSlider()
         {
