@@ -43,7 +43,7 @@ namespace PellaLix.UI
         {
             InitializeComponent();
 
-            LogInfo($"Microphone slider constructor");
+            LogInfo("Microphone slider constructor");
             // A failed device read is logged and swallowed, so the control still builds and still
             // subscribes to MicVolumeChanged.
             try
